@@ -1,0 +1,23 @@
+namespace Microsoft.Office.Interop.Excel
+{
+    using System;
+    using System.Collections;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Only Open is declared; members are bound by DispId, not by their position in this interface.
+    /// </summary>
+    [DefaultMember("_Default"), Guid("000208DB-0000-0000-C000-000000000046"), TypeIdentifier, ComImport]
+    public interface Workbooks : IEnumerable
+    {
+        /// <summary>
+        /// Every parameter after Filename is optional; Delimiter only applies to delimited text
+        /// formats.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), LCIDConversion(15), DispId(0x783)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Workbook Open([In, MarshalAs(UnmanagedType.BStr)] string Filename, [In, Optional, MarshalAs(UnmanagedType.Struct)] object UpdateLinks, [In, Optional, MarshalAs(UnmanagedType.Struct)] object ReadOnly, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Format, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Password, [In, Optional, MarshalAs(UnmanagedType.Struct)] object WriteResPassword, [In, Optional, MarshalAs(UnmanagedType.Struct)] object IgnoreReadOnlyRecommended, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Origin, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Delimiter, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Editable, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Notify, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Converter, [In, Optional, MarshalAs(UnmanagedType.Struct)] object AddToMru, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Local, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CorruptLoad);
+    }
+}
