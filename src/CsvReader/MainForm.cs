@@ -157,7 +157,8 @@ namespace CsvReader
             stopwatch.Start();
 
             // Excel.Applicationの取得（COMライブラリ）
-            Type ExcelObj = Type.GetTypeFromProgID("Excel.Application");
+            // Mono has no COM, so there the check finds the Excel stand-in
+            Type ExcelObj = Type.GetType("Mono.Runtime") == null ? Type.GetTypeFromProgID("Excel.Application") : typeof(Microsoft.Office.Interop.Excel.ApplicationClass);
             if (ExcelObj == null)
             {
                 MessageBox.Show("Excelがインストールされていません。\r\n処理を終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -599,7 +600,7 @@ namespace CsvReader
                     // Text format "@" is applied to columns 1 to Max_c before the values are
                     // written. Values written afterwards keep leading zeros and date-like text as
                     // written. Reversing this order lets Excel convert them.
-                    _workSheet.Range[(Microsoft.Office.Interop.Excel.Range)_workSheet.Columns[1, Type.Missing], (Microsoft.Office.Interop.Excel.Range)_workSheet.Columns[Max_c, Type.Missing]].NumberFormat = "@";
+                    _workSheet[(Microsoft.Office.Interop.Excel.Range)_workSheet.Columns[1, Type.Missing], (Microsoft.Office.Interop.Excel.Range)_workSheet.Columns[Max_c, Type.Missing]].NumberFormat = "@";
 
                 }
                 else
@@ -694,7 +695,7 @@ namespace CsvReader
                     // Excel cells are 1-based, so the block covers rows intStart to intStart +
                     // blockRows - 1 and columns 1 to the width of data.
                     rangeEn = _workSheet.Cells[intStart + datBulk.GetLength(0) - 1, datBulk.GetLength(1)];
-                    range = _workSheet.Range[rangeSt, rangeEn];
+                    range = _workSheet[rangeSt, rangeEn];
                     range.Value2 = datBulk;
 
                     // 次のループに MAX行数, Max_r(今回のループの処理行数), bulkCnt(次回の抜粋ポイント)

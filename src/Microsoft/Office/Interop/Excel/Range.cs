@@ -36,7 +36,7 @@ namespace Microsoft.Office.Interop.Excel
         /// its top-left cell.
         /// </summary>
         [DispId(0), IndexerName("_Default")]
-        object this[[In, MarshalAs(UnmanagedType.Struct), Optional] object RowIndex, [In, MarshalAs(UnmanagedType.Struct), Optional] object ColumnIndex] {
+        dynamic this[[In, MarshalAs(UnmanagedType.Struct), Optional] object RowIndex, [In, MarshalAs(UnmanagedType.Struct), Optional] object ColumnIndex] {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(0)]
             [return: MarshalAs(UnmanagedType.Struct)]
             get;

@@ -1,0 +1,9 @@
+namespace Microsoft.Office.Interop.Excel
+{
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("000208D8-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Worksheet : _Worksheet
+    {
+    }
+}
