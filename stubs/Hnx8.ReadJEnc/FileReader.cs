@@ -13,7 +13,14 @@ namespace Hnx8.ReadJEnc
         {
         }
 
-        public CharCode Read(FileInfo file) => new CharCode(CharsetDetector.DetectFromFile(file.FullName).Detected?.Encoding);
+        /// <summary>
+        /// A file of ASCII alone tells no Japanese encoding apart, so it counts as none found.
+        /// </summary>
+        public CharCode Read(FileInfo file)
+        {
+            Encoding detected = CharsetDetector.DetectFromFile(file.FullName).Detected?.Encoding;
+            return new CharCode(detected is ASCIIEncoding ? null : detected);
+        }
 
         public void Dispose()
         {
