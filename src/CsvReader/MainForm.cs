@@ -928,9 +928,9 @@ namespace CsvReader
 
                         for (int i = 0; i < rowTsv.Length; i++)
                         {
-                            // 文字列先頭・末尾以外の「"」以降をフラグ文字に変換する
+                            // 文字列先頭・末尾以外の「"」をフラグ文字に変換する
                             afterTxt = Regex.Replace(rowTsv[i]
-                                    , "(?!^)\"(?!$).*$", "【[csvreader] ダブルコーテーション】");
+                                    , "(?!^)\"(?!$)", "【[csvreader] ダブルコーテーション】");
 
                             // afterTextをwriteTxtに格納
                             if (beginLine)
