@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -24,28 +25,46 @@ namespace CsvReader.Tests
         public void Click(string name) => Get<Button>(name).PerformClick();
 
         public void Check(string name, bool value) => Get<ButtonBase>(name).GetType().GetProperty("Checked").SetValue(Get<ButtonBase>(name), value);
+
+        public DragDropEffects Enter(params string[] files)
+        {
+            DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            OnDragEnter(e);
+            return e.Effect;
+        }
+
+        /// <summary>
+        /// Raises a control's own event, as a click or a mouse move over it does.
+        /// </summary>
+        public void Raise(string name, string handler) => typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(name), new object[] { EventArgs.Empty });
     }
 
     /// <summary>
-    /// Runs the form on the test's thread, closes each message box it opens (recording its text)
-    /// and collects what the Excel stand-in shows.
+    /// Runs the form on the test's thread from the default settings, closes each message box or
+    /// dialog it opens (recording its text) and collects what the Excel stand-in shows.
     /// </summary>
     public sealed class Driver : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "csvreader-tests-" + Guid.NewGuid().ToString("N"));
         public TestForm Form;
+
+        /// <summary>
+        /// The program's user settings.
+        /// </summary>
+        public static ApplicationSettingsBase Settings => (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("CsvReader.Properties.Settings").GetProperty("Default").GetValue(null);
         readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public Driver()
         {
             Directory.CreateDirectory(Folder);
+            Settings.Reset();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             closer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text);
                     box.Close();
                 }
             };
