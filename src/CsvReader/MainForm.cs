@@ -760,7 +760,7 @@ namespace CsvReader
                         // 列の1行目から上方向の終端セルの行番号を取得する
                         lastRow = _workSheet.Cells[1, c].End(Microsoft.Office.Interop.Excel.XlDirection.xlUp).Row;
 
-                        if (lastRow == 1 && _workSheet.Cells[1, c].Value == "")
+                        if (lastRow == 1 && "".Equals(_workSheet.Cells[1, c].Value))
                         {
                             // 空の列は何もしない
                         }
@@ -815,9 +815,10 @@ namespace CsvReader
                     , MessageBoxIcon.Information);
 
                 // 生成したオブジェクトを解放する
-                if (range != null) Marshal.ReleaseComObject(range);
-                if (_workSheet != null) Marshal.ReleaseComObject(_workSheet);
-                if (_workBook != null) Marshal.ReleaseComObject(_workBook);
+                // Mono has no COM: there the Excel stand-in's objects are managed and are not released
+                if (range != null && Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
+                if (_workSheet != null && Marshal.IsComObject(_workSheet)) Marshal.ReleaseComObject(_workSheet);
+                if (_workBook != null && Marshal.IsComObject(_workBook)) Marshal.ReleaseComObject(_workBook);
 
                 // エクセルをそのまま終了（書き込まずに閉じる）
                 _excelApp.Quit();
