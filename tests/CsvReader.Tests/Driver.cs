@@ -18,17 +18,29 @@ namespace CsvReader.Tests
     /// </summary>
     public class TestForm : MainForm
     {
-        public void Drop(params string[] files) => OnDragDrop(new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
+        static DragEventArgs Dragged(string[] files) => new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+
+        public void Drop(params string[] files) => OnDragDrop(Dragged(files));
 
         public T Get<T>(string name) where T : Control => (T)Controls.Find(name, true)[0];
 
         public void Click(string name) => Get<Button>(name).PerformClick();
 
-        public void Check(string name, bool value) => Get<ButtonBase>(name).GetType().GetProperty("Checked").SetValue(Get<ButtonBase>(name), value);
+        public void Check(string name, bool value)
+        {
+            if (Get<Control>(name) is CheckBox box)
+            {
+                box.Checked = value;
+            }
+            else
+            {
+                Get<RadioButton>(name).Checked = value;
+            }
+        }
 
         public DragDropEffects Enter(params string[] files)
         {
-            DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            DragEventArgs e = Dragged(files);
             OnDragEnter(e);
             return e.Effect;
         }
