@@ -163,6 +163,7 @@ namespace CsvReader
             {
                 MessageBox.Show("Excelがインストールされていません。\r\n処理を終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                return;
             }
 
             int colMaxSize = 0;
@@ -174,6 +175,7 @@ namespace CsvReader
             {
                 MessageBox.Show("「" + this.colMaxSizeLabel_Left.Text + "」の値が不正です。\r\n処理を終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                return;
             }
 
             // コマンドラインから実行されていなければ ★
@@ -293,6 +295,7 @@ namespace CsvReader
                             if (commandExecution)
                             {
                                 Application.Exit();
+                                return;
                             }
                             else
                             {
@@ -429,6 +432,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -447,6 +451,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -464,6 +469,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -491,6 +497,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -509,6 +516,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -527,6 +535,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -544,6 +553,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -830,6 +840,7 @@ namespace CsvReader
                 if (commandExecution)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {

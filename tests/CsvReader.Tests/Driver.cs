@@ -150,6 +150,9 @@ namespace CsvReader.Tests
         public void Dispose()
         {
             closer.Dispose();
+            // a tray balloon left by a command-line run crashes Mono's finalizer at shutdown, so the
+            // tray icon is hidden while the display is still there
+            ((NotifyIcon)typeof(MainForm).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form)).Visible = false;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Dispose();
