@@ -906,7 +906,8 @@ namespace CsvReader
                 using (StreamReader sr = new StreamReader(beforeFullPath, enc))
                 {
                     // ファイル全体を読み込んで置換する
-                    _txt = sr.ReadToEnd();
+                    // カンマを含む列は、カンマ区切りで分かれないように「"」で囲む（既に囲まれた列を除く）
+                    _txt = Regex.Replace(sr.ReadToEnd(), "(?<![^\t\n])(?!\")[^\t\r\n]*,[^\t\r\n]*", "\"$0\"");
                     for (int i = 0; i < strBefore.Length; i++)
                     {
                         _txt = _txt.Replace(strBefore[i], strAfter[i]);
