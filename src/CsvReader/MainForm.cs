@@ -1317,7 +1317,7 @@ namespace CsvReader
                     originalFilePath = cmds[0];
 
                     // ファイル読み込みボタンのクリックを実行する
-                    this.SubmitButton.PerformClick();
+                    SubmitButton_Click(this.SubmitButton, EventArgs.Empty);
 
                 }
                 else
