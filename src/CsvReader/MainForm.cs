@@ -252,7 +252,7 @@ namespace CsvReader
             string delimitTxt = "";
             int intialDelimitTxt;
             // A .tsv extension forces tab parsing even when comma is selected in the form.
-            if (TabRadioButtonChecked || System.IO.Path.GetExtension(selectedFileName) == ".tsv")
+            if (TabRadioButtonChecked || System.IO.Path.GetExtension(selectedFileName).ToLower() == ".tsv")
             {
                 delimitTxt = "\t";
                 intialDelimitTxt = 1;
@@ -970,6 +970,7 @@ namespace CsvReader
             }
             catch (IOException)
             {
+                throw;
             }
         }
 
@@ -1014,7 +1015,7 @@ namespace CsvReader
             }
 
             // 拡張子を取得する
-            string fileNameExtension = System.IO.Path.GetExtension(files[0]);
+            string fileNameExtension = System.IO.Path.GetExtension(files[0]).ToLower();
             if (fileNameExtension == ".csv" || fileNameExtension == ".tsv" || fileNameExtension == ".txt")
             {
                 // ファイルの場合
