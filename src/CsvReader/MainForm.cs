@@ -421,7 +421,7 @@ namespace CsvReader
                 }
             }
             // この try の中で発生した OutOfMemoryException を捕捉する
-            catch (OutOfMemoryException ex)
+            catch (OutOfMemoryException)
             {
                 // 例外処理
                 string resultMessage = "ファイルサイズが大きすぎます。\r\n「" + this.hugeFileCheckBox.Text + "」を有効にして試してください。" ;
@@ -438,9 +438,8 @@ namespace CsvReader
                 {
                     return;
                 }
-                resultMessage = null;
             }
-            catch (PathTooLongException ex)
+            catch (PathTooLongException)
             {
                 // 終了します。
                 string resultMessage = "ファイルのパスが長すぎます。";
@@ -457,9 +456,8 @@ namespace CsvReader
                 {
                     return;
                 }
-                resultMessage = null;
             }
-            catch (UnauthorizedAccessException ex)
+            catch (UnauthorizedAccessException)
             {
                 string resultMessage = "ファイルにアクセスする権限がありません。";
                 MessageBox.Show(resultMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -475,7 +473,6 @@ namespace CsvReader
                 {
                     return;
                 }
-                resultMessage = null;
             }
             catch (BadDataException ex)
             {
@@ -503,7 +500,6 @@ namespace CsvReader
                 {
                     return;
                 }
-                resultMessage = null;
             }
             catch (CsvHelperException ex)
             {
@@ -522,9 +518,8 @@ namespace CsvReader
                 {
                     return;
                 }
-                resultMessage = null;
             }
-            catch (System.IO.IOException ex)
+            catch (System.IO.IOException)
             {
                 // 処理終了
                 string resultMessage = "選択したファイルが使用中です。\r\n処理を終了します。";
