@@ -267,8 +267,6 @@ namespace CsvReader
             List<List<string>> rowValues = new List<List<string>>();
             List<string> singleRowValues = new List<string>();
 
-            // 対象列中に含まれる文字列を保持 
-            List<int> colNoList = new List<int>();
 
 
             // 読み込みファイルの取得 ★
@@ -572,7 +570,6 @@ namespace CsvReader
             int Max_c = 0;
 
             List<Task> taskList = new List<Task>();
-            Stopwatch attackTimer = new System.Diagnostics.Stopwatch();
 
             //取得したCSVをExcelに書き込んで行く。
 
